@@ -1,0 +1,8 @@
+using UPM.KetchappStarterKit;
+
+namespace CaldeLin
+{
+  public class DriftGachaPopup : Popup
+  {
+  }
+}

@@ -1,0 +1,5 @@
+using UPM.KetchappStarterKit;
+
+public class SGShopPopup : Popup
+{
+}
