@@ -26,7 +26,6 @@ public static class Program
 
   public static T Get<T>(string name) => Engine.objects.Find(o => o.name == name).GetComponent<T>();
 
-  // What the player sees: enabled sprites and images, beating claim buttons and open popups.
   public static string Shown() => string.Join(" ", Engine.objects.Where(o => o.activeInHierarchy && (o.GetComponent<SpriteRenderer>()?.enabled
     ?? o.GetComponent<Image>()?.enabled ?? o.GetComponent<Animator>()?.GetBool("ShouldBeat") ?? o.GetComponent<Popup>() != null)).Select(o => o.name));
 
@@ -35,7 +34,6 @@ public static class Program
   private static void AddBadge<T>() where T : Badge, new()
   {
     var badge = Add<Image>(typeof(T).Name).gameObject.AddComponent<T>();
-    // As Unity's serializer would.
     typeof(T).GetField("_claimAnimator", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(badge, Add<Animator>(badge.name + "Claim"));
   }
 
@@ -43,7 +41,6 @@ public static class Program
   {
     BuildScene();
     Engine.Frame();
-    Print("Played the first frame");
     foreach (var button in new[] { "CoinShopButton", "DriftGachaButton" })
     {
       Get<Button>(button).onClick.Invoke();
@@ -55,7 +52,7 @@ public static class Program
     Get<Gun>("Gun").Fire();
     for (; !Get<SpriteRenderer>("GunKnife").enabled; frames++) Engine.Frame();
     Print($"Fired Gun twice: onFire raised {fired} time(s), GunKnife hid for {frames} frames");
-    var premium = Get<SGPremiumSkinTestPopup>("SGPremiumSkinTestPopup");
+    var premium = PopupView.GetPopup<SGPremiumSkinTestPopup>();
     premium.Show(new Vector3());
     Get<Gun>("Gun").Fire();
     Print("Fired Gun behind SGPremiumSkinTestPopup");
@@ -67,7 +64,7 @@ public static class Program
     Get<Badge>("SGGachaBadge").Refresh();
     MissionBadge.hasUnclaimedReward = true;
     Get<Badge>("SGMissionBadge").Refresh();
-    Print("Unlocked boss progress, earned the gacha price, completed a mission");
+    Print("Unlocked boss progress, earned coins, completed a mission");
   }
 
   private static void Print(string step) => Console.WriteLine($"{step}; shown: {Shown()}.");

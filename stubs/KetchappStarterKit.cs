@@ -6,7 +6,7 @@ namespace UPM.KetchappStarterKit
 {
   public class Popup : MonoBehaviour
   {
-    public virtual void Show() => gameObject.SetActive(true);
+    public void Show() => gameObject.SetActive(true);
     public virtual void Close() => gameObject.SetActive(false);
   }
   public static class PopupView
@@ -26,7 +26,7 @@ namespace UPM.KetchappStarterKit
   public abstract class Badge : MonoBehaviour
   {
     public void Refresh() => GetComponent<Image>().enabled = ShouldDisplay();
-    protected virtual void OnEnable() => Refresh();
+    protected void OnEnable() => Refresh();
     protected abstract bool ShouldDisplay();
   }
   public class GachaBadge : Badge

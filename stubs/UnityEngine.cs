@@ -15,11 +15,7 @@ namespace UnityEngine
     public string name;
     public static T FindObjectOfType<T>(bool includeInactive = false) =>
       Engine.Components.Where(c => includeInactive || c.gameObject.activeInHierarchy).OfType<T>().FirstOrDefault();
-    public static void Destroy(GameObject obj)
-    {
-      Engine.objects.Remove(obj);
-      foreach (var c in obj.components) Engine.Send(c, "OnDestroy");
-    }
+    public static void Destroy(GameObject obj) { Engine.objects.Remove(obj); foreach (var c in obj.components) Engine.Send(c, "OnDestroy"); }
   }
   public class GameObject : Object
   {
@@ -52,12 +48,7 @@ namespace UnityEngine
     public void StartCoroutine(IEnumerator routine) { if (routine.MoveNext()) routines.Add(routine); }
   }
   public class SpriteRenderer : Behaviour { }
-  public class UnityEvent
-  {
-    private Action calls;
-    public void AddListener(Action call) => calls += call;
-    public void Invoke() => calls?.Invoke();
-  }
+  public class UnityEvent { private Action calls; public void AddListener(Action call) => calls += call; public void Invoke() => calls?.Invoke(); }
   public class Animator : Behaviour
   {
     private readonly Dictionary<string, bool> bools = new();
@@ -72,10 +63,7 @@ namespace UnityEngine
     public static void Frame()
     {
       foreach (var c in Components.Where(c => c.gameObject.activeInHierarchy).Where(woken.Add).ToList())
-      {
-        Send(c, "Awake");
-        if (c is Behaviour { enabled: true }) Send(c, "OnEnable");
-      }
+      { Send(c, "Awake"); Send(c, "OnEnable"); }
       var live = Components.OfType<MonoBehaviour>().Where(b => b.isActiveAndEnabled).ToList();
       foreach (var b in live.Where(started.Add)) Send(b, "Start");
       foreach (var b in live) Send(b, "Update");
@@ -83,7 +71,7 @@ namespace UnityEngine
     }
     public static void Unload() { foreach (var o in objects.ToList()) Object.Destroy(o); }
     internal static void Send(Component c, string message) =>
-      c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)?.Invoke(c, null);
+      c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, null);
   }
 }
 

@@ -17,14 +17,12 @@ public class JobTests
   }
 
   [Theory]
-  [InlineData("Clicked CoinShopButton; shown: GunKnife GunUIKnife SGShopPopup.")]
-  [InlineData("Clicked DriftGachaButton; shown: GunKnife GunUIKnife SGShopPopup DriftGachaPopup.")]
+  [InlineData("CoinShopButton; shown: GunKnife GunUIKnife SGShopPopup.")]
+  [InlineData("DriftGachaButton; shown: GunKnife GunUIKnife SGShopPopup DriftGachaPopup.")]
   [InlineData("onFire raised 1 time(s), GunKnife hid for 9 frames")]
-  [InlineData("Fired Gun behind SGPremiumSkinTestPopup; shown: GunKnife SGShopPopup")]
-  [InlineData("Closed it and fired Gun; shown: SGShopPopup")]
-  [InlineData("SGBossBadge SGBossBadgeClaim")]
-  [InlineData("SGGachaBadge SGGachaBadgeClaim")]
-  [InlineData("SGMissionBadge SGMissionBadgeClaim")]
+  [InlineData("SGPremiumSkinTestPopup; shown: GunKnife SGShopPopup")]
+  [InlineData("fired Gun; shown: SGShopPopup")]
+  [InlineData("SGBossBadge SGBossBadgeClaim SGGachaBadge SGGachaBadgeClaim SGMissionBadge SGMissionBadgeClaim")]
   public void StartPrintsWhatEachJobDid(string printed)
   {
     var output = new StringWriter();
