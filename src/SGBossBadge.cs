@@ -33,6 +33,7 @@ public class SGBossBadge : Badge
             isVisible = _sgBossPage.isRewardAvailable();
             // Refresh whenever boss progress unlocks, so the badge does not wait for another
             // trigger.
+            _sgBossPage.onUnlockProgress -= OnBossProgression;
             _sgBossPage.onUnlockProgress += OnBossProgression;
         }
     }
@@ -58,6 +59,8 @@ public class SGBossBadge : Badge
         {
             // Without a page, the previous shared value is kept and returned.
             isVisible = _sgBossPage.isRewardAvailable();
+            _sgBossPage.onUnlockProgress -= OnBossProgression;
+            _sgBossPage.onUnlockProgress += OnBossProgression;
         }
 
         // animation claim button update
@@ -73,5 +76,11 @@ public class SGBossBadge : Badge
     private void OnBossProgression()
     {
         Refresh();
+    }
+
+    private void OnDestroy()
+    {
+        if (_sgBossPage != null)
+            _sgBossPage.onUnlockProgress -= OnBossProgression;
     }
 }

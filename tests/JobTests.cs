@@ -45,12 +45,16 @@ public class JobTests
   [Fact]
   public void BossBadgeWithoutAnimatorFindsAPageAddedLater()
   {
+    var dead = Get<Image>("SGBossBadge");
+    GameObject.Destroy(dead.gameObject);
     Get<SGBossPage>("SGBossPage").UnlockProgress();
+    Assert.False(dead.enabled);
     Get<SGBossPage>("SGBossPage").gameObject.SetActive(false);
     new GameObject("LateBadge").AddComponent<Image>().gameObject.AddComponent<SGBossBadge>();
     Engine.Frame();
     new GameObject("LatePage").AddComponent<SGBossPage>();
     Engine.Frame();
-    Assert.DoesNotContain("LateBadge", Shown());
+    Get<SGBossPage>("LatePage").UnlockProgress();
+    Assert.Contains("LateBadge", Shown());
   }
 }
