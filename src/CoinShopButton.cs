@@ -12,8 +12,6 @@ public class CoinShopButton : ButtonController
 
     private void OpenCoinPopup()
     {
-        // The returned popup is not used; ShowPopup opens it by type.
-        var popup = PopupView.GetPopup<SGShopPopup>();
         PopupView.ShowPopup<SGShopPopup>();
     }
 }
